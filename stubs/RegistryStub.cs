@@ -50,7 +50,7 @@ namespace ITNICWhois {
             if (kind == null || value.Length == 0) {
                 XmlNode fault = body.AppendChild(answer.CreateElement("soap", "Fault", Soap));
                 fault.AppendChild(answer.CreateElement("faultcode")).InnerText = "soap:Client";
-                fault.AppendChild(answer.CreateElement("faultstring")).InnerText = "No " + (kind ?? "such method") + " given";
+                fault.AppendChild(answer.CreateElement("faultstring")).InnerText = "Cannot answer " + call.LocalName + " for \"" + value + "\"";
                 fault.AppendChild(answer.CreateElement("detail")); // a fault of the body, not of a header
                 context.Response.StatusCode = 500;
             } else {
